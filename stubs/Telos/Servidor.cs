@@ -12,7 +12,7 @@ using Telos.Collections;
 
 namespace Telos.Server
 {
-	public static class TelosServer
+	public static partial class TelosServer
 	{
 		private static DataSet banco;
 
@@ -139,7 +139,8 @@ namespace Telos.Server
 					valor = GerarPreLancamentosApuracao((string)argumentos["dadosProdutosServicos"]);
 					break;
 				default:
-					throw new InvalidOperationException("Operação desconhecida: " + operacao);
+					valor = ProcessarPedido(operacao, argumentos);
+					break;
 			}
 			DataSet retorno = new DataSet("Retorno");
 			retorno.Tables.Add("Retorno").Columns.Add("Valor", typeof(object));
