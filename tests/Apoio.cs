@@ -16,9 +16,10 @@ namespace Testes
 		public static DialogResult Resposta = DialogResult.Yes;
 		public static int Escolha = -1;
 
-		public static Form Abrir(string classe, string filtro)
+		public static Form Abrir(string classe, string filtro, Action<System.Data.DataSet> ajustarDados = null)
 		{
 			TelosServer.Carregar();
+			if (ajustarDados != null) ajustarDados(TelosServer.Banco);
 			Mensagens.Clear();
 			Entradas.Clear();
 			Resposta = DialogResult.Yes;
@@ -39,6 +40,12 @@ namespace Testes
 			return objeto.GetType().GetMethod(metodo, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public, null, Array.ConvertAll(argumentos, a => a.GetType()), null).Invoke(objeto, argumentos);
 		}
 
+		public static void Digitar(object form, string controle, string texto)
+		{
+			Campo<Control>(form, controle).Text = texto;
+			Chamar(form, controle + "_Validating", form, new System.ComponentModel.CancelEventArgs());
+		}
+
 		public static string Texto(object form, string controle)
 		{
 			return Campo<Control>(form, controle).Text;
@@ -47,6 +54,7 @@ namespace Testes
 		public static void Selecionar(object form, string lista, int linha)
 		{
 			ListView grade = Campo<ListView>(form, lista);
+			IntPtr janela = grade.Handle;
 			grade.SelectedItems.Clear();
 			grade.Items[linha].Selected = true;
 		}

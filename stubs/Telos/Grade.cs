@@ -236,7 +236,7 @@ namespace Telos.Client.Component.Compounds
 						if (campos[i].Enabled) campos[i].Validate(textos[i]);
 						else campos[i].DefinirValor(linha[campos[i].SourceName]);
 						valores[i] = campos[i].PKValue;
-						if (campos[i].Required && valores[i] == null)
+						if (campos[i].Required && campos[i].Enabled && valores[i] == null)
 						{
 							Thread.Exception.Raise("TelosCl", 12, string.Format("O campo \"{0}\" é obrigatório.", campos[i].Rotulo));
 							throw new Exception(Thread.Exception.FullDescription);
