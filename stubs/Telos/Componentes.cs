@@ -89,6 +89,7 @@ namespace Telos.Client.Component.Atomics
 		private bool visible = true;
 		private bool enabled = true;
 		private object valor;
+		private bool editando;
 
 		public string Name { get; set; }
 		public string SourceName;
@@ -156,7 +157,7 @@ namespace Telos.Client.Component.Atomics
 		public bool Enabled
 		{
 			get { return enabled; }
-			set { enabled = value; Habilitar(ekControl != null && ekControl.Enabled); }
+			set { enabled = value; Habilitar(editando); }
 		}
 
 		public object PKValue
@@ -187,6 +188,7 @@ namespace Telos.Client.Component.Atomics
 		/// <summary>The control takes input only while its object is being edited and the component allows it.</summary>
 		public virtual void Habilitar(bool editando)
 		{
+			this.editando = editando;
 			if (ekControl != null) ekControl.Enabled = enabled && editando;
 		}
 

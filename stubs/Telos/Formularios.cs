@@ -247,7 +247,14 @@ namespace Telos.Client.Component.Compounds.Forms
 				grid.Objects.Excluidos.Clear();
 				bool modificadas = false;
 				if (grid.FillHandler != null) grid.FillHandler(refreshing, ref modificadas);
-				else grid.Atualizar();
+				else
+				{
+					// Only shows the rows: filling a recovered object is no change to it.
+					System.Drawing.Color cor;
+					grid.FillPre(refreshing, out cor);
+					grid.Fill(refreshing, cor, ref modificadas);
+					grid.FillPos(refreshing);
+				}
 			}
 		}
 
