@@ -105,5 +105,43 @@ namespace PelsaZa.OfficeManager.ControleCl
 		{
 			return ((TelosEntryForm)formulario).Objects.CurrentEvent == TELOSOBJECT_EVENT_TYPE.OBJ_DELETED;
 		}
+
+		public static bool ModoCriacao(TelosEntryForm formulario)
+		{
+			return formulario.Objects.CurrentEvent == TELOSOBJECT_EVENT_TYPE.OBJ_NEW;
+		}
+
+		/// <summary>One entry per grid row, in order: the column's code (KEY) or description (DESC), null for an empty cell.</summary>
+		public static ArrayList ObterDadosGrid(TelosGrid grid, string coluna, Telos.Client.Component.Utilities.EDITABLE_COMPON_VALUE_TYPE tipo)
+		{
+			TelosEditableComponent componente = grid.Componentes.Find(c => c.Name == coluna);
+			ArrayList dados = new ArrayList();
+			foreach (DataRow linha in grid.Objects.Linhas)
+			{
+				object valor = linha[componente.SourceName];
+				dados.Add(valor is DBNull ? null : tipo == Telos.Client.Component.Utilities.EDITABLE_COMPON_VALUE_TYPE.KEY ? componente.Formatar(valor) : componente.Descrever(valor));
+			}
+			return dados;
+		}
+
+		/// <summary>Shows or removes a tab page, keeping the tab the user was on, and locks or frees its controls.</summary>
+		public static void ControlarAba(TabControl abas, TabPage aba, bool exibir, bool bloquear)
+		{
+			TabPage abaAtual = abas.SelectedTab;
+			if (!exibir) abas.TabPages.Remove(aba);
+			else if (!abas.TabPages.Contains(aba)) abas.TabPages.Add(aba);
+			if (abas.TabPages.Contains(abaAtual)) abas.SelectedTab = abaAtual;
+			BloquearComponentes(aba.Controls, bloquear);
+		}
+
+		/// <summary>Sends an operation and its arguments to the server through the form; the single value it returns.</summary>
+		public static object ExecutarOperacao(TelosEntryForm formulario, string operacao, Telos.Collections.TelosHashTable argumentos)
+		{
+			DataSet parametros = formulario.Thread.RMDataBroker.MountParametersSet(argumentos);
+			object retorno = formulario.Thread.RMDataBroker.GetReturnedValue(formulario.ProcessOperation(operacao, parametros));
+			argumentos.Dispose();
+			parametros.Dispose();
+			return retorno;
+		}
 	}
 }

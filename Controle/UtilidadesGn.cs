@@ -22,6 +22,20 @@ namespace PelsaZa.OfficeManager.ControleGn
 			return tabela[chave] == null ? DateTime.MinValue : Convert.ToDateTime(tabela[chave], CultureInfo.InvariantCulture);
 		}
 
+		/// <summary>The value as text; an absent or null value gives an empty text.</summary>
+		public static string LerString(TelosHashTable tabela, string chave)
+		{
+			return Convert.ToString(tabela[chave], CultureInfo.InvariantCulture);
+		}
+
+		/// <summary>The TelosHashTable a text written by SaveString holds.</summary>
+		public static TelosHashTable Desserializar(this string texto)
+		{
+			TelosHashTable tabela = new TelosHashTable();
+			tabela.LoadString(texto);
+			return tabela;
+		}
+
 		public static string DataSetParaXML(this DataSet dados)
 		{
 			StringWriter texto = new StringWriter();
