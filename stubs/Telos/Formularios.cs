@@ -245,16 +245,8 @@ namespace Telos.Client.Component.Compounds.Forms
 			{
 				grid.Objects.Tabela = linha == null ? TelosServer.Tabela(grid.SourceName).Clone() : TelosServer.Recuperar(grid.SourceName, grid.ExpandFiltersDef[0].Field, linha[0]);
 				grid.Objects.Excluidos.Clear();
-				bool modificadas = false;
-				if (grid.FillHandler != null) grid.FillHandler(refreshing, ref modificadas);
-				else
-				{
-					// Only shows the rows: filling a recovered object is no change to it.
-					System.Drawing.Color cor;
-					grid.FillPre(refreshing, out cor);
-					grid.Fill(refreshing, cor, ref modificadas);
-					grid.FillPos(refreshing);
-				}
+				// Only shows the rows: filling a recovered object is no change to it.
+				grid.Preencher(refreshing);
 			}
 		}
 

@@ -103,18 +103,24 @@ namespace Telos.Client.Component.Compounds
 			return new TelosExpandEntryForm { FormCompon = formCompon };
 		}
 
-		/// <summary>Shows the rows again and marks the form's object as being edited.</summary>
-		public void Atualizar()
+		/// <summary>Shows the rows through the form's fill handler, or the stand-in's own steps.</summary>
+		public void Preencher(bool refreshing)
 		{
 			bool modificadas = false;
-			if (FillHandler != null) FillHandler(true, ref modificadas);
+			if (FillHandler != null) FillHandler(refreshing, ref modificadas);
 			else
 			{
 				Color cor;
-				FillPre(true, out cor);
-				Fill(true, cor, ref modificadas);
-				FillPos(true);
+				FillPre(refreshing, out cor);
+				Fill(refreshing, cor, ref modificadas);
+				FillPos(refreshing);
 			}
+		}
+
+		/// <summary>Shows the rows again and marks the form's object as being edited.</summary>
+		public void Atualizar()
+		{
+			Preencher(true);
 			TelosEntryForm form = container as TelosEntryForm;
 			if (form != null) form.MarcarEdicao();
 		}
