@@ -22,25 +22,19 @@ namespace Telos.Client.Component
 		public enum VALUE_TYPE { OBJECT }
 
 		public string Field;
-		public string Operator;
-		public VALUE_TYPE ValueType;
 		public string Value;
 
 		public TelosFilterDef(string campo, string rotulo, string operador, VALUE_TYPE tipo, string valor)
 		{
 			Field = campo;
-			Operator = operador;
-			ValueType = tipo;
 			Value = valor;
 		}
 	}
 
 	public class TelosProviderInfo
 	{
-		public string Assembly;
 		public string Namespace;
 		public string ClassName;
-		public string Format;
 		public string Id;
 		public string Caption;
 
@@ -49,10 +43,8 @@ namespace Telos.Client.Component
 
 		public TelosProviderInfo(string servidor, string montagem, string espacoNomes, string classe, string formato, string id, string titulo)
 		{
-			Assembly = montagem;
 			Namespace = espacoNomes;
 			ClassName = classe;
-			Format = formato;
 			Id = id;
 			Caption = titulo;
 		}

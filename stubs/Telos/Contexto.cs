@@ -41,7 +41,6 @@ namespace Telos.Client.Context
 		public string Module;
 		public string Description;
 		public bool WasShowed;
-		public Exception Inner;
 
 		public string FullDescription
 		{
@@ -58,7 +57,6 @@ namespace Telos.Client.Context
 			Module = modulo;
 			Number = numero;
 			Description = descricao;
-			Inner = interna;
 			WasShowed = false;
 		}
 

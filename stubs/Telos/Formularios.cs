@@ -72,7 +72,6 @@ namespace Telos.Client.Component.Compounds.Forms
 
 	public class TelosForm : ITelosFormComponent
 	{
-		public string Id;
 		public string ObjectName;
 		public string Entidade;
 		public EventHandler NewHandler;
@@ -89,7 +88,6 @@ namespace Telos.Client.Component.Compounds.Forms
 
 		public void SetComplInfo(string id, string versao, string objectName, string classeEntidade, bool somenteLeitura)
 		{
-			Id = id;
 			ObjectName = objectName;
 			Entidade = classeEntidade.Split('.').Last();
 		}
