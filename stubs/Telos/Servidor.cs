@@ -129,7 +129,7 @@ namespace Telos.Server
 			switch (operacao)
 			{
 				case "ObterInfoInicial3072":
-					valor = ObterInfoInicial();
+					valor = Serializar(Tabela("Configuracao").Rows[0]);
 					break;
 				case "TipoNotaGeraApuracao3077":
 					DataRow tipo = Procurar("TipoOperacaoNF", "AutoId", argumentos["idTipoOperacao"]);
@@ -146,16 +146,6 @@ namespace Telos.Server
 			retorno.Tables.Add("Retorno").Columns.Add("Valor", typeof(object));
 			retorno.Tables[0].Rows.Add(valor);
 			return retorno;
-		}
-
-		private static string ObterInfoInicial()
-		{
-			using (TelosHashTable info = new TelosHashTable())
-			{
-				DataRow configuracao = Tabela("Configuracao").Rows[0];
-				foreach (DataColumn coluna in configuracao.Table.Columns) info[coluna.ColumnName] = configuracao[coluna];
-				return info.SaveString();
-			}
 		}
 
 		/// <summary>
