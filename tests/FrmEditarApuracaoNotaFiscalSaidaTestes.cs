@@ -237,6 +237,24 @@ namespace Testes
 			Assert.Equal(3, Linhas(form, "dgApuracao"));
 		}
 
+		[Fact]
+		public void SalvarAbrirDeNovoESalvarOutraVez()
+		{
+			Form form = Abrir(Classe, "2");
+			Clicar(form, "btnTelosEdit_Click");
+			Clicar(form, "btnGerarPLAR_Click");
+			Clicar(form, "btnTelosSave_Click");
+
+			form = Lancador.Abrir(Classe, "2");
+			Clicar(form, "btnTelosEdit_Click");
+			Digitar(form, "cpoBaseCalculoICMS", "300,00");
+			Clicar(form, "btnTelosSave_Click");
+
+			Assert.Empty(Mensagens);
+			Assert.Equal(300.00m, TelosServer.Procurar("NotaFiscalSaida", "AutoId", 2)["BaseCalculoICMS"]);
+			Assert.Equal(610.00m, Apuracao(2).Sum(l => (decimal)l["Valor"]));
+		}
+
 		[Theory]
 		[InlineData("4", "bloqueada")]
 		[InlineData("7", "difere")]

@@ -98,7 +98,7 @@ namespace Telos.Server
 		{
 			DataTable destino = Tabela(tabela);
 			List<DataRow> novas = linhas.ToList();
-			foreach (DataRow antiga in Recuperar(tabela, campoPai, idPai).Rows) Procurar(tabela, destino.Columns[0].ColumnName, antiga[0]).Delete();
+			foreach (DataRow antiga in destino.Rows.Cast<DataRow>().Where(l => Atende(l, new Dictionary<string, object> { { campoPai, idPai } })).ToList()) antiga.Delete();
 			destino.AcceptChanges();
 			foreach (DataRow linha in novas)
 			{
