@@ -113,6 +113,7 @@ namespace Testes
 			ListViewItem linha = Campo<ListView>(form, "dgApuracao").Items.Cast<ListViewItem>().Single(i => i.Text.StartsWith("312"));
 			Assert.Equal("400,00", linha.SubItems[2].Text);
 			Assert.StartsWith("NF de Saída de 1002 , com emissão em 02/04/2026 saída em 03/04/2026 valor", linha.SubItems[3].Text);
+			Assert.Equal(0m, Chamar(form, "CalcularTotalEsperadoApuracao", new DataSet()));
 		}
 
 		[Fact]

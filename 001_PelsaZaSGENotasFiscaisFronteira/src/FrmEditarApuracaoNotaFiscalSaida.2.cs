@@ -294,9 +294,9 @@ namespace PelsaZa.SGE.NotasFiscais.Fronteira
         private decimal CalcularTotalEsperadoApuracao(DataSet dadosApuracao)
         {
             decimal totalEsperado = 0;
-            // Returns 0 when no drafts exist. Otherwise it sums Valor over the first table; for
-            // example, rows of 100.00 and 50.50 give 150.50.
-            if (dadosApuracao != null)
+            // Returns 0 when no drafts exist or the reply has no table. Otherwise it sums Valor over
+            // the first table; for example, rows of 100.00 and 50.50 give 150.50.
+            if (dadosApuracao != null && dadosApuracao.Tables.Count > 0)
             {
                 foreach (DataRow dr in dadosApuracao.Tables[0].Rows)
                 {
