@@ -376,6 +376,12 @@ namespace Testes
 
 			Assert.Equal("1.01", Texto(form, "cpoNaturezaFinanceira"));
 			Assert.Equal("'1.01','1.02'", Sessao(form)["PelsaZa.SGE.Financeiro.FiltroNatureza"]);
+			TelosEntryForm lancamentos = Campo<Telos.Client.Component.Compounds.TelosGrid>(form, "componDgPreLancamentosContabeis").GetExpandEntryForm().FormCompon;
+			lancamentos.MoveFirstHandler(null, null);
+			lancamentos.Objects.Atual["ContaDebito"] = DBNull.Value;
+			lancamentos.NewHandler(null, null);
+			lancamentos.Objects.Atual["ContaDebito"] = 3;
+			Assert.Equal(3, Chamar(form, "ObterContaPreLancamentoContabil"));
 
 			form = Abrir(Classe, null);
 			Novo(form);

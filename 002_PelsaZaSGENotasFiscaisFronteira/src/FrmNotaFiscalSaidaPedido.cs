@@ -284,7 +284,7 @@ namespace PelsaZa.SGE.NotasFiscais.Fronteira
 
                 ((TelosDataForm)frmPreLancContabil).MoveFirstHandler(null, null);
                 // The scan stops at the first row with a non-zero debit account. Rows marked for
-                // deletion are skipped, and the cursor is moved before continue so the loop does
+                // deletion are skipped, and the cursor is moved after each row so the loop does
                 // not reread the same row.
                 for (int i = 0; i < frmPreLancContabil.Objects.Count && idContaDebito == 0; i++)
                 {
@@ -295,6 +295,7 @@ namespace PelsaZa.SGE.NotasFiscais.Fronteira
                     }
 
                     idContaDebito = Utilidades.ObterValorCampoInteiro(frmPreLancContabil, "ContaDebito");
+                    ((TelosDataForm)frmPreLancContabil).MoveNextHandler(null, null);
                 }
             }
 
