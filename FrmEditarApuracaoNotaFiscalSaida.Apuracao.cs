@@ -33,8 +33,7 @@ namespace PelsaZa.SGE.NotasFiscais.Fronteira
             {
                 // Reads the current description line and writes it straight back, so the component
                 // applies its own value again.
-                String inDescr = componTelosFrm.GetDescLine();
-                componTelosFrm.SetDescLine(inDescr);
+                componTelosFrm.SetDescLine(componTelosFrm.GetDescLine());
             }
             catch (Exception e)
             {
@@ -169,12 +168,10 @@ namespace PelsaZa.SGE.NotasFiscais.Fronteira
         /// </summary>
         private void TratarInfoInicialApuracao()
         {
-            string dadosApuracao = ObterInfoInicial();
-
-            TelosHashTable customValue = new TelosHashTable();
-            customValue.LoadString(dadosApuracao);
-            interfaceApuracaoAtiva = UtilidadesGn.LerBoolean(customValue, "InterfaceApuracaoAtiva");
-            dataBloqueioApuracao = UtilidadesGn.LerDateTime(customValue, "DataBloqueioApuracao");
+            TelosHashTable infoInicial = new TelosHashTable();
+            infoInicial.LoadString(ObterInfoInicial());
+            interfaceApuracaoAtiva = UtilidadesGn.LerBoolean(infoInicial, "InterfaceApuracaoAtiva");
+            dataBloqueioApuracao = UtilidadesGn.LerDateTime(infoInicial, "DataBloqueioApuracao");
         }
 
         private void ControlarAbaApuracao()
@@ -232,8 +229,7 @@ namespace PelsaZa.SGE.NotasFiscais.Fronteira
 
         private void AtualizarRotulosTotaisApuracao()
         {
-            decimal totalEsperado = CalcularTotalEsperadoApuracao();
-            AtualizarRotulosTotaisApuracao(totalEsperado);
+            AtualizarRotulosTotaisApuracao(CalcularTotalEsperadoApuracao());
         }
 
         /// <summary>
@@ -287,8 +283,7 @@ namespace PelsaZa.SGE.NotasFiscais.Fronteira
 
         private decimal CalcularTotalEsperadoApuracao()
         {
-            DataSet dadosApuracao = GerarPreLancamentosApuracao();
-            return CalcularTotalEsperadoApuracao(dadosApuracao);
+            return CalcularTotalEsperadoApuracao(GerarPreLancamentosApuracao());
         }
 
         private decimal CalcularTotalEsperadoApuracao(DataSet dadosApuracao)
@@ -343,7 +338,7 @@ namespace PelsaZa.SGE.NotasFiscais.Fronteira
 
                 // Required-field flags are lifted so each row can be added before every field is
                 // set. The finally block puts the original flags back even if filling throws.
-                Hashtable camposPreenchidos = Utilidades.RemoverObrigatoriedadeCampos(componEntForm);
+                Hashtable camposObrigatorios = Utilidades.RemoverObrigatoriedadeCampos(componEntForm);
 
                 try
                 {
@@ -361,12 +356,12 @@ namespace PelsaZa.SGE.NotasFiscais.Fronteira
                     // visible.
                     componEntForm.CloseHandler(null, null);
 
-                    bool readerOpen = true;
-                    componDgApuracao.FillHandler(true, ref readerOpen);
+                    bool possuiLinhasAlteradas = true;
+                    componDgApuracao.FillHandler(true, ref possuiLinhasAlteradas);
                 }
                 finally
                 {
-                    Utilidades.RedefinirObrigatoriedadeCampos(componEntForm, camposPreenchidos);
+                    Utilidades.RedefinirObrigatoriedadeCampos(componEntForm, camposObrigatorios);
                 }
             }
         }
