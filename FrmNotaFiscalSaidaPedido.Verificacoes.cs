@@ -28,9 +28,9 @@ namespace PelsaZa.SGE.NotasFiscais.Fronteira
         /// Lists a "Material: ... - CFOp: ..." line for each grid row whose CFOp key differs from
         /// the invoice CFOp. An empty list means every item matches.
         /// </summary>
-        private System.Collections.ArrayList VerificarCFOpItens()
+        private ArrayList VerificarCFOpItens()
         {
-            System.Collections.ArrayList mensagens = new System.Collections.ArrayList();
+            ArrayList mensagens = new ArrayList();
             // Cfop da nota
             string cfopNota = componCfopNota.EKValue;
 
@@ -49,10 +49,8 @@ namespace PelsaZa.SGE.NotasFiscais.Fronteira
                 {
                     string material = (string)materials[i];
                     string cfopDes = (string)cfopDesc[i];
-                    string msg =
-                        $"Material: {material} - CFOp: {cfopDes}";
 
-                    mensagens.Add(msg);
+                    mensagens.Add($"Material: {material} - CFOp: {cfopDes}");
                 }
             }
 

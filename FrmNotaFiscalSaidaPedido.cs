@@ -35,7 +35,7 @@ namespace PelsaZa.SGE.NotasFiscais.Fronteira
 
             if (PrecisaGerarApuracao())
             {
-                DataSet DadosProdutosServicos = ObterDadosProdutosServicos();
+                DataSet dadosProdutosServicos = ObterDadosProdutosServicos();
 
                 int cliente     = Utilidades.ObterValorCampoInteiro(componClienteNota);
                 decimal valorNF = Utilidades.ObterValorCampoDecimal(componValorTotalNota);
@@ -44,11 +44,11 @@ namespace PelsaZa.SGE.NotasFiscais.Fronteira
                 // requested. A zero or negative total produces no entries.
                 if (cliente > 0 && valorNF > 0)
                 {
-                    string pesquisaXML = GerarPreLancamentosApuracao(cliente,
-                                                                     valorNF,
-                                                                     DadosProdutosServicos.DataSetParaXML());
+                    string retornoLancamentosApuracao = GerarPreLancamentosApuracao(cliente,
+                                                                                    valorNF,
+                                                                                    dadosProdutosServicos.DataSetParaXML());
 
-                    dsRetorno = pesquisaXML.XMLParaDataSet();
+                    dsRetorno = retornoLancamentosApuracao.XMLParaDataSet();
                 }
             }
 
@@ -63,38 +63,38 @@ namespace PelsaZa.SGE.NotasFiscais.Fronteira
 
             if ((dadosApuracao != null) && (dadosApuracao.Tables.Count > 0))
             {
-                TelosEntryForm frmHistorico = componDgApuracao.GetExpandEntryForm().FormCompon;
+                TelosEntryForm frmApuracao = componDgApuracao.GetExpandEntryForm().FormCompon;
 
                 // Required-field checks on the history form are switched off while rows are loaded
                 // programmatically. Without this, a row missing a required value would block the
                 // load.
-                Hashtable htHistoricoObrigatorio = Utilidades.RemoverObrigatoriedadeCampos((TelosForm)frmHistorico);
+                Hashtable camposObrigatorios = Utilidades.RemoverObrigatoriedadeCampos(frmApuracao);
                 try
                 {
                     // Each source row opens a new record and is copied into the form. Only the
                     // first table of the DataSet is read.
                     foreach (DataRow drLancamentoApuracao in dadosApuracao.Tables[0].Rows)
                     {
-                        ((TelosForm)frmHistorico).NewHandler(null, null);
+                        frmApuracao.NewHandler(null, null);
 
-                        Utilidades.PreencherCamposFormulario((TelosForm)frmHistorico, drLancamentoApuracao, false, false, true);
+                        Utilidades.PreencherCamposFormulario(frmApuracao, drLancamentoApuracao, false, false, true);
                         // The history text is built from the current header fields, so every
                         // generated entry gets the same text.
-                        Utilidades.PreencherCampoFormulario((TelosForm)frmHistorico, "Historico", this.GerarHistoricoApuracao());
+                        Utilidades.PreencherCampoFormulario(frmApuracao, "Historico", this.GerarHistoricoApuracao());
                     }
                     
-                    ((TelosForm)frmHistorico).CloseHandler(null, null);
+                    frmApuracao.CloseHandler(null, null);
 
                     // FillHandler takes the flag by ref, so it needs a variable rather than a
                     // literal.
-                    bool atualizar = true;
-                    componDgApuracao.FillHandler(true, ref atualizar);
+                    bool possuiLinhasAlteradas = true;
+                    componDgApuracao.FillHandler(true, ref possuiLinhasAlteradas);
                 }
                 finally
                 {
                     // The original required flags are restored in finally, so a failure while
                     // loading rows cannot leave the form without its validations.
-                    Utilidades.RedefinirObrigatoriedadeCampos((TelosForm)frmHistorico, htHistoricoObrigatorio);
+                    Utilidades.RedefinirObrigatoriedadeCampos(frmApuracao, camposObrigatorios);
                 }
             }
         }
@@ -164,7 +164,7 @@ namespace PelsaZa.SGE.NotasFiscais.Fronteira
 
                 // The customer's note is appended only if it is not already in the observations.
                 // Choosing the same customer again does not duplicate it.
-                if (obsAntigas.IndexOf(infCliente[4].ToString()) == -1)
+                if (obsAntigas.IndexOf(infCliente[4]) == -1)
                 {
                     componObservacoes.Validate(obsAntigas + infCliente[4]);
                 }
@@ -190,7 +190,7 @@ namespace PelsaZa.SGE.NotasFiscais.Fronteira
 
             if (infCliente[6] != "null")
             {
-                string strSuframa = Convert.ToString(infCliente[6]);
+                string strSuframa = infCliente[6];
 
                 // An empty SUFRAMA code is treated as having none, which matters because
                 // ValidarTipoOperacao rejects operations that show ICMS when there is a code.
@@ -223,12 +223,12 @@ namespace PelsaZa.SGE.NotasFiscais.Fronteira
 
         private void ObterAliquotaCliente()
         {
-            decimal Aliquota = ObterICMSClienteEmpresa(Convert.ToInt32(componClienteNota.PKValue));
+            decimal aliquota = ObterICMSClienteEmpresa(Convert.ToInt32(componClienteNota.PKValue));
 
             // A negative rate signals that no rate is registered between the company and the
             // customer. A rate of 0 is stored so that later calculations still find the key, and
             // the user is told to register the rate.
-            if (Aliquota < 0.0m)
+            if (aliquota < 0.0m)
             {
                 if (Thread.CustomValue.ContainsKey("FrmNFS*AliquotaICMS"))
                 {
@@ -247,7 +247,7 @@ namespace PelsaZa.SGE.NotasFiscais.Fronteira
                 Thread.CustomValue.Remove("FrmNFS*AliquotaICMS");
             }
 
-            Thread.CustomValue.Add("FrmNFS*AliquotaICMS", Aliquota);
+            Thread.CustomValue.Add("FrmNFS*AliquotaICMS", aliquota);
         }
 
         private TelosHashTable ColetarIdImpostosRetidos()
@@ -260,14 +260,14 @@ namespace PelsaZa.SGE.NotasFiscais.Fronteira
             {
                 TelosEntryForm frmImpostos = componDgImpostos.GetExpandEntryForm().FormCompon;
 
-                ((TelosDataForm)frmImpostos).MoveFirstHandler(null, null);
+                frmImpostos.MoveFirstHandler(null, null);
                 for (int i = 0; i < componDgImpostos.Objects.Count; i++)
                 {
                     int idImposto = Utilidades.ObterValorCampoInteiro(frmImpostos, "ImpostoNota");
 
                     if (!idsImpostos.ContainsKey(idImposto)) idsImpostos.Add(idImposto, idImposto);
 
-                    ((TelosDataForm)frmImpostos).MoveNextHandler(null, null);
+                    frmImpostos.MoveNextHandler(null, null);
                 }
             }
 
@@ -282,20 +282,20 @@ namespace PelsaZa.SGE.NotasFiscais.Fronteira
             {
                 TelosEntryForm frmPreLancContabil = componDgPreLancamentosContabeis.GetExpandEntryForm().FormCompon;
 
-                ((TelosDataForm)frmPreLancContabil).MoveFirstHandler(null, null);
+                frmPreLancContabil.MoveFirstHandler(null, null);
                 // The scan stops at the first row with a non-zero debit account. Rows marked for
                 // deletion are skipped, and the cursor is moved after each row so the loop does
                 // not reread the same row.
                 for (int i = 0; i < frmPreLancContabil.Objects.Count && idContaDebito == 0; i++)
                 {
-                    if (Utilidades.ModoDelecao((TelosDataForm)frmPreLancContabil))
+                    if (Utilidades.ModoDelecao(frmPreLancContabil))
                     {
-                        ((TelosDataForm)frmPreLancContabil).MoveNextHandler(null, null);
+                        frmPreLancContabil.MoveNextHandler(null, null);
                         continue;
                     }
 
                     idContaDebito = Utilidades.ObterValorCampoInteiro(frmPreLancContabil, "ContaDebito");
-                    ((TelosDataForm)frmPreLancContabil).MoveNextHandler(null, null);
+                    frmPreLancContabil.MoveNextHandler(null, null);
                 }
             }
 
@@ -336,20 +336,20 @@ namespace PelsaZa.SGE.NotasFiscais.Fronteira
             // The row count comes from dgImpostos.Items while the values are read through
             // componDgImpostos, so both must describe the same grid. Rows marked for deletion are
             // left out of the total.
-            int imposto = this.dgImpostos.Items.Count;
-            if (imposto > 0)
+            int impostos = this.dgImpostos.Items.Count;
+            if (impostos > 0)
             {
                 TelosEntryForm frmImposto = componDgImpostos.GetExpandEntryForm().FormCompon;
-                ((TelosDataForm)frmImposto).MoveFirstHandler(null, null);
+                frmImposto.MoveFirstHandler(null, null);
 
-                for (int idlinhaimposto = 0; idlinhaimposto < imposto; idlinhaimposto++)
+                for (int idlinhaimposto = 0; idlinhaimposto < impostos; idlinhaimposto++)
                 {
-                    if (!Utilidades.ModoDelecao((TelosDataForm)frmImposto))
+                    if (!Utilidades.ModoDelecao(frmImposto))
                     {
                         vImposto += Utilidades.ObterValorCampoDecimal(frmImposto, "Valor");
                     }
 
-                    ((TelosDataForm)frmImposto).MoveNextHandler(null, null);
+                    frmImposto.MoveNextHandler(null, null);
                 }
             }
             else
@@ -375,13 +375,13 @@ namespace PelsaZa.SGE.NotasFiscais.Fronteira
             if (produtos > 0)
             {
                 TelosEntryForm frmProduto = componDgProdutos.GetExpandEntryForm().FormCompon;
-                ((TelosDataForm)frmProduto).MoveFirstHandler(null, null);
+                frmProduto.MoveFirstHandler(null, null);
 
                 for (int idLinha = 0; idLinha < produtos; idLinha++)
                 {
                     vlBaseCalculo += Convert.ToDecimal(frmProduto.GetFieldValue("ValorTotal"));
                     
-                    ((TelosDataForm)frmProduto).MoveNextHandler(null, null);
+                    frmProduto.MoveNextHandler(null, null);
                 }
             }
 
@@ -389,13 +389,13 @@ namespace PelsaZa.SGE.NotasFiscais.Fronteira
             if (servicos > 0)
             {
                 TelosEntryForm frmServico = componDgServicos.GetExpandEntryForm().FormCompon;
-                ((TelosDataForm)frmServico).MoveFirstHandler(null, null);
+                frmServico.MoveFirstHandler(null, null);
 
                 for (int idLinha = 0; idLinha < servicos; idLinha++)
                 {
                     vlBaseCalculo += Convert.ToDecimal(frmServico.GetFieldValue("ValorTotal"));
 
-                    ((TelosDataForm)frmServico).MoveNextHandler(null, null);
+                    frmServico.MoveNextHandler(null, null);
                 }
             }
 
@@ -441,7 +441,7 @@ namespace PelsaZa.SGE.NotasFiscais.Fronteira
                 componTipoOperacaoNota.Thread.CustomValue.Remove(chave);
             }
 
-            if (((TelosHashTable)infTipoOperacao)[chave].ToString() == "S")
+            if (infTipoOperacao[chave].ToString() == "S")
             {
                 componTipoOperacaoNota.Thread.CustomValue.Add(chave, true);
             }
@@ -483,9 +483,9 @@ namespace PelsaZa.SGE.NotasFiscais.Fronteira
                 }
 
                 cfosPossiveis = new TelosHashTable(25);
-                strInfTipoOperacao = ObterCFOsPossiveisTipoOperacao(Convert.ToInt32(componTipoOperacaoNota.PKValue));
-                if (strInfTipoOperacao == "Erro") throw new Exception("CFOs");
-                cfosPossiveis.LoadString(strInfTipoOperacao);
+                string strCFOsPossiveis = ObterCFOsPossiveisTipoOperacao(Convert.ToInt32(componTipoOperacaoNota.PKValue));
+                if (strCFOsPossiveis == "Erro") throw new Exception("CFOs");
+                cfosPossiveis.LoadString(strCFOsPossiveis);
 
                 if (!cpoCfopNota.Text.Equals(""))
                 {
