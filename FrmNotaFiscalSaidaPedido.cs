@@ -65,7 +65,7 @@ namespace PelsaZa.SGE.NotasFiscais.Fronteira
             {
                 TelosEntryForm frmApuracao = componDgApuracao.GetExpandEntryForm().FormCompon;
 
-                // Required-field checks on the history form are switched off while rows are loaded
+                // Required-field checks on the allocation entry form are switched off while rows are loaded
                 // programmatically. Without this, a row missing a required value would block the
                 // load.
                 Hashtable camposObrigatorios = Utilidades.RemoverObrigatoriedadeCampos(frmApuracao);
